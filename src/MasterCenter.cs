@@ -47,6 +47,8 @@ public class MasterCenter : MonoBehaviour
 		AppLovin.LoadRewardedInterstitial();
 		AppLovin.PreloadInterstitial();
 
+		OneSignal.Init(OneSignalAppId, OneSignalGoogleProjNum, HandleNotification);
+
 		bannerView = new GoogleMobileAds.Api.BannerView(androidAdmobBannerID, GoogleMobileAds.Api.AdSize.SmartBanner, GoogleMobileAds.Api.AdPosition.Bottom);
 
 

@@ -19,7 +19,7 @@ public class SmoothCamera2D : MonoBehaviour
 	public void Move(){
 		if (target){
 			Vector3 point = target.position+new Vector3 (0.05f, transform.position.y, transform.position.z);
-			Vector3 destination = transform.position + point;
+			Vector3 destination = new Vector3 (point.x, transform.position.y, transform.position.z);
 			transform.position = Vector3.SmoothDamp(transform.position, destination, ref velocity, dampTime);
 		}
 	}

@@ -55,7 +55,7 @@ namespace UnityEngine {
 		}
 
 		/// <summary>
-		/// Adding a RectTransform replaces the Transform, as in Unity.
+		/// Adding a RectTransform replaces the Transform; add it first, as its position and parent start anew.
 		/// </summary>
 		public T AddComponent<T>() where T : Component, new() {
 			T c = (T)Attach(new T());

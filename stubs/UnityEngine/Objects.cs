@@ -20,9 +20,7 @@ namespace UnityEngine {
 			}
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
-			foreach (Component c in copy.components.ToArray()) {
-				(c as MonoBehaviour)?.Call("Awake");
-			}
+			copy.SendMessage("Awake");
 			return copy;
 		}
 

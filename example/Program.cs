@@ -25,11 +25,11 @@ shelf.OnEndDrag(swipe);
 Console.WriteLine("== Scrolled the shelf: content at " + scene.content.transform.localPosition + ", the shelf item at " + scene.shelfItem.transform.localPosition + " in it");
 
 DragSprite push = scene.cart.GetComponent<DragSprite>();
-push.OnPointerDown(GameScene.Pointer(new Vector2(400, 300)));
-GameScene.Pointer(new Vector2(410, 300));
+push.OnPointerDown(GameScene.Pointer(new Vector2(100, 300)));
+GameScene.Pointer(new Vector2(520, 300));
 Engine.Frames(1);
 Engine.Touch(scene.cartFront, scene.finishLine);
-push.OnPointerUp(GameScene.Pointer(new Vector2(410, 300)));
+push.OnPointerUp(GameScene.Pointer(new Vector2(520, 300)));
 Engine.Frames(12);
 Console.WriteLine("== Pushed the cart over the finish line: cart at " + scene.cart.transform.position + ", checkingOut " + game.checkingOut + ", camera at " + scene.camera.transform.position + ", follower at " + scene.follower.transform.position);
 

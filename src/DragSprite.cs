@@ -29,9 +29,8 @@ public class DragSprite : MonoBehaviour, IPointerDownHandler, IPointerUpHandler 
 		if (mouseDown) {
 			Debug.Log ("On Pointer Down moving");
 			Vector3 mousePos = Input.mousePosition;
-			Vector3 diff = mousePos - startMousePos;
-			// Adds the screen-space pointer offset to the world position, so it tracks the pointer
-			// only when the two share units.
+			// Both pointer positions become world points first, so the offset is in world units.
+			Vector3 diff = Camera.main.ScreenToWorldPoint (mousePos) - Camera.main.ScreenToWorldPoint (startMousePos);
 			Vector3 x = startPos + diff;
 			this.transform.position = x;
 		}

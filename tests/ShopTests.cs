@@ -38,12 +38,12 @@ public class ShopTests : SceneTest {
 	public void ASpriteMovesByThePointerOffsetUntilReleased() {
 		DragSprite drag = scene.cart.GetComponent<DragSprite>();
 		drag.OnPointerDown(GameScene.Pointer(new Vector2(400, 300)));
-		GameScene.Pointer(new Vector2(403, 301));
+		GameScene.Pointer(new Vector2(460, 330));
 		Engine.Frames(1);
-		Assert.Equal(new Vector3(-3, -1), scene.cart.transform.position);
+		Assert.Equal(new Vector3(-5, -1.5f), scene.cart.transform.position);
 		drag.OnPointerUp(GameScene.Pointer(new Vector2(500, 300)));
 		Engine.Frames(1);
-		Assert.Equal(new Vector3(-3, -1), scene.cart.transform.position);
+		Assert.Equal(new Vector3(-5, -1.5f), scene.cart.transform.position);
 	}
 
 	[Fact]

@@ -31,8 +31,7 @@ public class DragSprite : MonoBehaviour, IPointerDownHandler, IPointerUpHandler 
 			Vector3 mousePos = Input.mousePosition;
 			// Both pointer positions become world points first, so the offset is in world units.
 			Vector3 diff = Camera.main.ScreenToWorldPoint (mousePos) - Camera.main.ScreenToWorldPoint (startMousePos);
-			Vector3 x = startPos + diff;
-			this.transform.position = x;
+			this.transform.position = startPos + diff;
 		}
 	}
 }

@@ -36,7 +36,7 @@ public class ShopItem : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDrag
 			
 			if (localItem == null) {
 				Debug.Log ("Local item null");
-				localItem = (GameObject)Instantiate (shopItem, objPos, Quaternion.identity);
+				localItem = Instantiate (shopItem, objPos, Quaternion.identity);
 				localItem.transform.parent = parentTransform;
 				localItem.transform.localScale = new Vector3 (1, 1);
 				// The cart mask is moved to the end of the sibling list so it draws over the new
